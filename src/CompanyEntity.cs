@@ -61,10 +61,13 @@ namespace LanneDor.TLC.EntityModels
 
         /// <summary>
         /// Turnover and exposure lists are get-only and start empty, so they are filled in place.
+        /// They hold the company's own rows, paired by CompanyId and not MasterCompanyId.
         /// </summary>
+        [InverseProperty("Company")]
         public ICollection<CompanyTurnoverEntity> Turnovers { get; }
            = new List<CompanyTurnoverEntity>();
 
+        [InverseProperty("Company")]
         public ICollection<CompanyExposureEntity> Exposures { get; }
            = new List<CompanyExposureEntity>();
 

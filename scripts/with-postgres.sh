@@ -1,0 +1,17 @@
+#!/usr/bin/env bash
+# Starts this machine's PostgreSQL server (installing it with apt-get where it is missing), hands
+# TLC_CONNECTION_STRING to the command given unless it is set already, then runs that command.
+set -euo pipefail
+
+if ! ls /usr/lib/postgresql/*/bin/pg_ctl >/dev/null 2>&1; then
+    apt-get update
+    DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
+fi
+version=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
+pg_lsclusters -h | grep -q "^$version main" || pg_createcluster "$version" main
+pg_lsclusters -h | grep -q "^$version main .* online" || pg_ctlcluster "$version" main start
+until pg_isready -q -h localhost; do sleep 1; done
+su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'postgres'\""
+
+export TLC_CONNECTION_STRING="${TLC_CONNECTION_STRING:-Host=localhost;Port=5432;Database=tlc;Username=postgres;Password=postgres}"
+exec "$@"

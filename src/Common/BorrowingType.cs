@@ -1,0 +1,9 @@
+namespace LanneDor.TLC.Common
+{
+    /// <summary>
+    /// Type of a borrowing.
+    /// </summary>
+    public enum BorrowingType
+    {
+    }
+}

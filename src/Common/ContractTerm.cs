@@ -1,0 +1,9 @@
+namespace LanneDor.TLC.Common
+{
+    /// <summary>
+    /// Term of a forward contract.
+    /// </summary>
+    public enum ContractTerm
+    {
+    }
+}

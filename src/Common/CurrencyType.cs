@@ -1,0 +1,9 @@
+namespace LanneDor.TLC.Common
+{
+    /// <summary>
+    /// Type of a currency.
+    /// </summary>
+    public enum CurrencyType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace LanneDor.TLC.Common
+{
+    /// <summary>
+    /// Kind of a log entry.
+    /// </summary>
+    public enum LogTypes
+    {
+    }
+}

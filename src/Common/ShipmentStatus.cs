@@ -1,0 +1,9 @@
+namespace LanneDor.TLC.Common
+{
+    /// <summary>
+    /// Shipment status of an invoice.
+    /// </summary>
+    public enum ShipmentStatus
+    {
+    }
+}
