@@ -8,8 +8,8 @@ if ! ls /usr/lib/postgresql/*/bin/pg_ctl >/dev/null 2>&1; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
 fi
 version=$(ls /usr/lib/postgresql | sort -n | tail -n 1)
-pg_lsclusters -h | grep -q "^$version main" || pg_createcluster "$version" main
-pg_lsclusters -h | grep -q "^$version main .* online" || pg_ctlcluster "$version" main start
+grep -q "^$version main" <(pg_lsclusters -h) || pg_createcluster "$version" main
+grep -q "^$version main .* online" <(pg_lsclusters -h) || pg_ctlcluster "$version" main start
 until pg_isready -q -h localhost; do sleep 1; done
 su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'postgres'\""
 
