@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Starts this machine's PostgreSQL server (installing it with apt-get where it is missing), hands
-# TLC_CONNECTION_STRING to the command given unless it is set already, then runs that command.
+# Starts this machine's PostgreSQL server (installing it with apt-get where it is missing), then runs
+# the command given.
 set -euo pipefail
 
 if ! ls /usr/lib/postgresql/*/bin/pg_ctl >/dev/null 2>&1; then
@@ -13,5 +13,4 @@ grep -q "^$version main .* online" <(pg_lsclusters -h) || pg_ctlcluster "$versio
 until pg_isready -q -h localhost; do sleep 1; done
 su postgres -c "psql -q -c \"ALTER USER postgres PASSWORD 'postgres'\""
 
-export TLC_CONNECTION_STRING="${TLC_CONNECTION_STRING:-Host=localhost;Port=5432;Database=tlc;Username=postgres;Password=postgres}"
 exec "$@"

@@ -26,10 +26,17 @@ namespace LanneDor.TLC.Example
         }
 
         /// <summary>
-        /// The connection string from the setting, or the default that points at this machine.
+        /// The connection string from the setting, or, where it is unset or empty, the default that
+        /// points at this machine.
         /// </summary>
-        public static string ConfiguredConnectionString =>
-            Environment.GetEnvironmentVariable(ConnectionSetting) ?? DefaultConnectionString;
+        public static string ConfiguredConnectionString
+        {
+            get
+            {
+                string setting = Environment.GetEnvironmentVariable(ConnectionSetting);
+                return string.IsNullOrEmpty(setting) ? DefaultConnectionString : setting;
+            }
+        }
 
         public DbSet<AddressEntity> Addresses { get; set; }
         public DbSet<AuditLogEntity> AuditLogs { get; set; }
