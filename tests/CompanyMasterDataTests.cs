@@ -7,7 +7,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 4: a group company with its master data, and the users who work for it.
+    /// A group company with its master data, and the users who work for it.
     /// </summary>
     public class CompanyMasterDataTests
     {

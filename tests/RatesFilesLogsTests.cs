@@ -9,7 +9,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 6: rate quotes and the raw feed, and the log and file rows that name a record.
+    /// Rate quotes and the raw feed, and the log and file rows that name a record.
     /// </summary>
     public class RatesFilesLogsTests
     {

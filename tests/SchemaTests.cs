@@ -6,7 +6,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 2: the model builds and creates the PostgreSQL schema that the annotations give.
+    /// The model builds and creates the PostgreSQL schema that the annotations give.
     /// </summary>
     public class SchemaTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 3: a tenant with its modules, key and settings, a login tied to it and its
+    /// A tenant with its modules, key and settings, a login tied to it and its
     /// registration, and an audit entry naming both.
     /// </summary>
     public class TenantTests

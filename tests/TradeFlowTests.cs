@@ -7,7 +7,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 5: an order with its shipment and invoice, a forward with what hangs off it, and
+    /// An order with its shipment and invoice, a forward with what hangs off it, and
     /// payments linked to each of them and to one another.
     /// </summary>
     public class TradeFlowTests

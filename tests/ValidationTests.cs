@@ -7,7 +7,7 @@ using Xunit;
 namespace LanneDor.TLC.EntityModels.Tests
 {
     /// <summary>
-    /// Job 7: records are checked against their annotations by Validator.
+    /// Records are checked against their annotations by Validator.
     /// </summary>
     public class ValidationTests
     {
